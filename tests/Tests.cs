@@ -21,9 +21,10 @@ public class Tests : MarshalByRefObject
     [Fact]
     public void WebNameLivesInVisitorSession()
     {
-        var host = (Tests)ApplicationHost.CreateApplicationHost(typeof(Tests), "/", Dir);
+        var host = (Tests)ApplicationHost.CreateApplicationHost(typeof(Tests), "/", Path.Combine(Dir, ".."));
         Assert.Equal("Hello world, bob!", host.Get("name=bob"));
         Assert.Equal("Hello world, !", host.Get(""));
+        Assert.Equal("Hello world, ann!", host.HelloWithoutSession());
     }
 
     public string Get(string query)
@@ -31,5 +32,11 @@ public class Tests : MarshalByRefObject
         var output = new StringWriter();
         HttpRuntime.ProcessRequest(new SimpleWorkerRequest("Default.aspx", query, output));
         return output.ToString().Trim();
+    }
+
+    public string HelloWithoutSession()
+    {
+        HttpContext.Current = new HttpContext(new SimpleWorkerRequest("", "", null));
+        return new DesiredPortableClassLibrary.DesiredClass { Name = "ann" }.GetHello();
     }
 }

@@ -23,7 +23,7 @@ namespace DesiredPortableClassLibrary
         {
             get
             {
-                if (IsWeb())
+                if (IsWeb() && HttpContext.Current.Session != null)
                 {
                     // In web mode the value is per visitor session, not per object, so instances
                     // share it.
@@ -34,7 +34,7 @@ namespace DesiredPortableClassLibrary
             }
             set
             {
-                if (IsWeb())
+                if (IsWeb() && HttpContext.Current.Session != null)
                 {
                     HttpContext.Current.Session.Add("Name", value);
                 }
